@@ -1,0 +1,191 @@
+using Quest.Schema.Common.Base;
+using Quest.Schema.Common.Interfaces.Types;
+using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed;
+using Quest.Schema.MSSQL.Interfaces.Version.DatabaseVersion;
+using Quest.Schema.Common.Types;
+using Quest.Schema.Common.Types.Interfaces.Types;
+using Quest.Schema.MSSQL.Interfaces.Divisors;
+using Quest.Schema.MSSQL.Interfaces.Version.EngineEdition;
+using Quest.Schema.Common.Interfaces.Declarations;
+using Quest.Schema.MSSQL.Interfaces.ObjType;
+
+namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour
+{
+    internal static partial class BehaviourDeclarations
+    {
+        internal static class Create
+        {
+            public static void FillTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ICommonObjectContainer<TDvsr, TypeInfo> generator)
+            {
+                generator.AddCommonObject(conditions.All.More8, Infos.DatabasePrincipal);
+                generator.AddCommonObject(conditions.ExceptAzure.Only8To9, Infos.DatabasePrincipalAlias);
+                generator.AddCommonObject(conditions.All.More8, Infos.Function);
+                generator.AddCommonObject(conditions.All.More8, Infos.Procedure);
+                generator.AddCommonObject(conditions.All.More8, Infos.RoleMember);
+                generator.AddCommonObject(conditions.ExceptAzure.Only8, Infos.ServerPrincipal);
+                generator.AddCommonObject(conditions.All.More8, Infos.View);
+                generator.AddCommonObject(conditions.All.More9, Infos.DDLTrigger);
+                generator.AddCommonObject(conditions.All.More8, Infos.DMLTrigger);
+
+
+            }
+
+            public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+            {
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipal.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipalAlias.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Function.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Procedure.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.ServerPrincipal.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DDLTrigger.FillItemTypes(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DMLTrigger.FillItemTypes(conditions, generator);
+
+            }
+
+            public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+            {
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipal.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipalAlias.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Function.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Procedure.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.RoleMember.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.ServerPrincipal.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.View.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DDLTrigger.FillStrategies(conditions, generator);
+                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DMLTrigger.FillStrategies(conditions, generator);
+
+            }
+
+            internal static class Function
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.Function);
+                    main.AddItemType(131);
+                    main.AddItemType(133);
+                    main.AddItemType(conditions.All.More9, 67);
+                    main.AddItemType(conditions.All.More9, 69);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.Function);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class DDLTrigger
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.DDLTrigger);
+                    main.AddItemType(128);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.DDLTrigger);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class ServerPrincipal
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.ServerPrincipal);
+                    main.AddItemType(conditions.ExceptAzure.Only8, 515);
+                    main.AddItemType(conditions.ExceptAzure.Only8, 517);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.ServerPrincipal);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class DatabasePrincipalAlias
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.DatabasePrincipalAlias);
+                    main.AddItemType(0);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.DatabasePrincipalAlias);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class View
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.View);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class RoleMember
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.RoleMember);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class Procedure
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.Procedure);
+                    main.AddItemType(131);
+                    main.AddItemType(133);
+                    main.AddItemType(conditions.All.More9, 67);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.Procedure);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class DMLTrigger
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.DMLTrigger);
+                    main.AddItemType(128);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.DMLTrigger);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+            internal static class DatabasePrincipal
+            {
+                public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
+                {
+                    var main = generator.GetMainType(Infos.DatabasePrincipal);
+                    main.AddItemType(518);
+                    main.AddItemType(conditions.ExceptAzure.Only8, 529);
+                    main.AddItemType(conditions.ExceptAzure.Only8, 515);
+                }
+
+                public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
+                {
+                    var setter = generator.GetSetter(Infos.DatabasePrincipal);
+                    setter.SetValue(new ActionBehaviourStrategy(BehaviourStrategies.Default));
+                }
+            }
+        }
+    }
+}

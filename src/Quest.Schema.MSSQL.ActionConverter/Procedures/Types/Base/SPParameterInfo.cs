@@ -1,0 +1,15 @@
+using Quest.ArgumentChecker;
+using Quest.Schema.Common.Interfaces.Actions;
+using Quest.Schema.Common.Interfaces.Actions.Types;
+using Quest.Schema.Common.Scripter;
+
+namespace Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Base
+{
+	public class SPParameterInfo<T> : SPParameterInfo
+	{
+		public SPParameterInfo(short index, SPParameterInfoDictionary dictionary, string name)
+			: base(index, dictionary, name)
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using Quest.Shared.Dictionary;
+
+namespace Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Base
+{
+    public abstract class SPParameterInfo : InfoBase<short, SPParameterInfo>
+    {
+        protected SPParameterInfo(short index, InfoDictionaryBase<short, SPParameterInfo> dictionary, string name)
+            : base(index, dictionary, name) { }
+    }
+}
