@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Quest.ArgumentChecker;
 using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Base.Static.Typed;
 using Quest.Schema.Common.Interfaces.Actions;

@@ -112,6 +112,14 @@ namespace Quest.Schema.MSSQL.ActionConverter.Procedures
       {
       }
 
+      /// <summary>
+      /// Creates the item of a parameter the list was not given: it has the parameter's default value, where the parameter has one.
+      /// </summary>
+      public ParameterListItem(Types.Concrete.SPParameter<T> parameter)
+         : this(parameter, parameter.HasDefaultValue ? parameter.DefaultValue.Value : default(T), parameter.HasDefaultValue)
+      {
+      }
+
       private ParameterListItem(Types.Concrete.SPParameter<T> parameter, T value, bool hasValue)
       {
          m_hasValue = hasValue;

@@ -69,7 +69,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Concrete
          m_parameters = GenerateParameters();
       }
 
-      public ParameterList GenerateList(global::Quest.Schema.MSSQL.ActionConverter.Procedures.SPGenerationContext context)
+      public ParameterList GenerateList(global::Quest.Schema.MSSQL.ActionConverter.SPGenerationContext context)
       {
          return new global::Quest.Schema.MSSQL.ActionConverter.Procedures.ParameterList(this, context);
       }

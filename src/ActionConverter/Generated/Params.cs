@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Quest.Schema.MSSQL.Interfaces;
-using Quest.Shared.MSSQL.Querying;
-using Quest.Schema.Common.SqlParametrized;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Base;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Strategies;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Common;
-using SchemaObjectsProc = Quest.Schema.MSSQL.Actions.Procedures;
 
 
 namespace Quest.Schema.MSSQL.ActionConverter

@@ -8,8 +8,6 @@ using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Actions.Declarations.ActionConverter;
 using System;
 using Quest.Shared;
-using Quest.Schema.Common.Base.Filling;
-using Quest.Schema.Common.Set.Filling;
 
 
 namespace Quest.Schema.MSSQL.ActionConverter

@@ -1,4 +1,3 @@
-using Quest.Schema.Common.Interfaces.Actions.Behaviours;
 using Quest.Schema.Common.Base.Static;
 using Quest.Schema.Common.Interfaces.Actions;
 

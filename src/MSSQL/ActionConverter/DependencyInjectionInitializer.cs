@@ -1,7 +1,6 @@
 using System;
 using Quest.Schema.Common.Actions.Declarations.ActionConverter;
 using Quest.Schema.Common.Interfaces;
-using Quest.Schema.MSSQL.ActionConverter.Procedures.Generators;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour;
 using Quest.Schema.MSSQL.Actions;
 using Quest.Schema.MSSQL.ActionConverter.Declarations;

@@ -1,13 +1,11 @@
 using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Interfaces.Types;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed;
-using Quest.Schema.MSSQL.Interfaces.Version.DatabaseVersion;
 using Quest.Schema.Common.Types;
 using Quest.Schema.Common.Types.Interfaces.Types;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
-using Quest.Schema.MSSQL.Interfaces.Version.EngineEdition;
 using Quest.Schema.Common.Interfaces.Declarations;
-using Quest.Schema.MSSQL.Interfaces.ObjType;
+using static Quest.Schema.MSSQL.Interfaces.ObjType;
 
 namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour
 {

@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using Quest.ArgumentChecker;
 
 using Quest.Schema.Common.Actions.Declarations.ActionConverter;
 

@@ -1,9 +1,7 @@
 using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Divisors;
 using Quest.Schema.Common.Types.Interfaces.Properties.Common.Generators;
-using Quest.Schema.MSSQL.Interfaces.ObjType;
 using Quest.Schema.MSSQL.Interfaces.Enums;
-using Quest.Schema.MSSQL.Interfaces.ObjProperty;
 using Quest.Schema.Common.Interfaces.ObjectProperties;
 
 

@@ -1,7 +1,6 @@
 using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Actions;
-using Quest.Schema.Common.Interfaces.Actions.Behaviours;
 using Quest.Schema.Common.Interfaces.Base;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Exec.Types;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Types;
@@ -11,7 +10,6 @@ using Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Concrete;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Base;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Common;
 // ReSharper disable RedundantUsingDirective
-using Quest.Schema.Common.Set.Filling;
 using Quest.Schema.Common.Interfaces.Base.Exec;
 using Quest.Schema.Common.Interfaces.Base.Exec.Default;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Exec.Types.Common;

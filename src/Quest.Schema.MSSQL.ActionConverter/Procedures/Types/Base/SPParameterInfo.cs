@@ -1,6 +1,4 @@
-using Quest.ArgumentChecker;
 using Quest.Schema.Common.Interfaces.Actions;
-using Quest.Schema.Common.Interfaces.Actions.Types;
 using Quest.Schema.Common.Scripter;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Base

@@ -698,7 +698,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                     actionedit.Properties.RemoveProperty(ObjProperty.Infos.IsDisabled);
                     var parameters = context.GenerateProcedureParameterList(Proc.Infos.sp_fulltext_table);
                     parameters.AddParameter(Params.sp_fulltext_table.tabname, tableName);
-                    parameters.AddParameter(Params.sp_fulltext_table.action, disabledProp.Value ? FullTextTableActions.DISABLE : FullTextTableActions.ENABLE);
+                    parameters.AddParameter(Params.sp_fulltext_table.action, disabledProp.Value ? FullTextTableActions.Deactivate : FullTextTableActions.Activate);
                     StoredProcedure.GenerateAndSave(actionedit, parameters);
                 }
             }
@@ -724,7 +724,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                     actionedit.Properties.RemoveProperty(ObjProperty.Infos.BackgroundUpdateFullTextIndex);
                     var parameters = context.GenerateProcedureParameterList(Proc.Infos.sp_fulltext_table);
                     parameters.AddParameter(Params.sp_fulltext_table.tabname, tableName);
-                    parameters.AddParameter(Params.sp_fulltext_table.action, backgroundUpdateIndexProp.Value ? FullTextTableActions.START_BACKGROUND : FullTextTableActions.STOP_BACKGROUND);
+                    parameters.AddParameter(Params.sp_fulltext_table.action, backgroundUpdateIndexProp.Value ? FullTextTableActions.Start_background_updateindex : FullTextTableActions.Stop_background_updateindex);
                     StoredProcedure.GenerateAndSave(actionedit, parameters);
                 }
             }
@@ -737,7 +737,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                     actionedit.Properties.RemoveProperty(ObjProperty.Infos.ChangeTracking);
                     var parameters = context.GenerateProcedureParameterList(Proc.Infos.sp_fulltext_table);
                     parameters.AddParameter(Params.sp_fulltext_table.tabname, tableName);
-                    parameters.AddParameter(Params.sp_fulltext_table.action, changeTrackingProp.Value == 0 ? FullTextTableActions.START_CHANGE_TRACKING : FullTextTableActions.STOP_CHANGE_TRACKING);
+                    parameters.AddParameter(Params.sp_fulltext_table.action, changeTrackingProp.Value == 0 ? FullTextTableActions.Start_change_tracking : FullTextTableActions.Stop_change_tracking);
                     StoredProcedure.GenerateAndSave(actionedit, parameters);
                 }
             }

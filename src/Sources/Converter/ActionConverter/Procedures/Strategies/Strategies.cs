@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Quest.Schema.MSSQL.ActionConverter.Procedures.Enums;
 using Quest.Schema.MSSQL.Interfaces.Enums;
-using Quest.Schema.MSSQL.Interfaces.ServerEntities;
 using Quest.Schema.MSSQL.Interfaces.Utils.Languages;
 using Quest.Shared.Memorizing;
 using Quest.Shared.Utils.StringHelper;

@@ -1,13 +1,10 @@
 namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types.Common
 {
     using Quest.Schema.Common.Base;
-    using Quest.Schema.Common.Declarations;
     using Quest.Schema.Common.Interfaces.Declarations;
     using Quest.Schema.Common.Interfaces.Types;
-    using Quest.Schema.Common.Model.Typed;
     using Quest.Schema.Common.Types;
     using Quest.Schema.Common.Types.WithItemTypes;
-    using Quest.Schema.Common.Utils;
     using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types.Concrete;
 
     internal sealed class CommonMainType<TDvsr> :

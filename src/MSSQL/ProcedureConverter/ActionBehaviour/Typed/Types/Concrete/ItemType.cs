@@ -1,7 +1,6 @@
 namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types.Concrete
 {
     using Quest.Schema.Common.Interfaces.Types;
-    using Quest.Schema.Common.Mask;
 
     using Quest.Schema.Common.Types.Base;
     using Quest.Schema.Common.Types.WithItemTypes;

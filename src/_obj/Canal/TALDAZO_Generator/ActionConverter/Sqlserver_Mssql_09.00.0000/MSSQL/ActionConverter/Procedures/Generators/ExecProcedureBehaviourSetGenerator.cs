@@ -1,7 +1,6 @@
 using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Actions;
-using Quest.Schema.Common.Interfaces.Actions.Behaviours;
 using Quest.Schema.Common.Interfaces.Base;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.MSSQL.ActionConverter;

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Quest.Schema.Common.Interfaces;
+using Quest.Schema.Common.Interfaces.Actions;
+using Quest.Schema.Common.Interfaces.Scripter;
+using Quest.Schema.Common.Interfaces.Tree.Search;
+using Quest.Schema.Common.Scripter;
+using Quest.Schema.MSSQL.Actions;
+using Quest.Schema.MSSQL.Interfaces;
+using Quest.Shared;
+
+namespace Quest.Schema.MSSQL.ActionConverter.Tests
+{
+	/// <summary>The host's part: targets, the start-up, action edits, and the scripts of what an action saved.</summary>
+	internal static class Host
+	{
+		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2000 = Target(8, ServerEngineEditions.Standard);
+		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2005 = Target(9, ServerEngineEditions.Standard);
+		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2012 = Target(11, ServerEngineEditions.Enterprise);
+		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Azure2012 = Target(11, ServerEngineEditions.SQLAzure);
+
+		public static TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Target(int major, ServerEngineEditions edition)
+		{
+			var version = new Version(major, 0);
+			return new TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>(new IntervalDivisor<Version>(version, version), new ArrayDivisor<ServerEngineEditions>(edition));
+		}
+
+		/// <summary>Starts the converter the way the host does.</summary>
+		public static void Start(TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> target)
+		{
+			DependencyInjectionInitializer.Initialize();
+			GlobalServices.Get<PreInitializationService>(ProviderPlatforms.MSSQL).Run(target);
+		}
+
+		public static SearchLevels<string> Levels(byte beginTreeLevel, params (string Name, int Type)[] levels)
+		{
+			return new SearchLevels<string>(beginTreeLevel, levels.Select(level => new SearchLevel<string>(level.Name, level.Type)).ToArray());
+		}
+
+		public static DDLPropActionEdit Edit(ActionInfo info, SearchLevels<string> obj, ActionOwner owner = null)
+		{
+			return (DDLPropActionEdit)(owner ?? new ActionContainer()).CreateActionEdit(info, obj);
+		}
+
+		public static SavingActionStatuses Convert(IActionEdit edit, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> target, ConvertingContext context = null)
+		{
+			Start(target);
+			return context == null ? new ActionVirtualConverter(target).Convert(edit) : new ActionVirtualConverter(target, context).Convert(edit);
+		}
+
+		/// <summary>The scripts of the sub-actions the action saved, then of its suspended ones.</summary>
+		public static IList<string> Scripts(ActionOwner action)
+		{
+			var scripter = ScriptGeneratorFactory.Create(Sql2000, new ScripterOptions { AutoDelimiters = false }, null);
+			return action.SubActions.Concat(action.SuspendedActions).Select(scripter.GenerateScript).ToList();
+		}
+	}
+}

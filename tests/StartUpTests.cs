@@ -1,0 +1,21 @@
+using Quest.Schema.Common.Interfaces.Actions;
+using Quest.Schema.MSSQL.Interfaces;
+using Xunit;
+using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
+
+namespace Quest.Schema.MSSQL.ActionConverter.Tests
+{
+	public class StartUpTests
+	{
+		[Fact]
+		public void TheRegisteredPreInitializationBuildsTheRegistriesForAConversion()
+		{
+			Start(Sql2000);
+			var login = Edit(ScriptActions.Infos.Create, Levels(3, ("app_user", ObjType.Infos.ServerPrincipal.Index | 515)));
+			login.Properties.SetProperty(ObjProperty.Infos.Password, "pa'ss");
+
+			Assert.Equal(SavingActionStatuses.Ignore, new ActionVirtualConverter(Sql2000).Convert(login));
+			Assert.Equal(new[] { "EXEC sp_addlogin @loginame = N'app_user', @passwd = N'pa''ss'" }, Scripts(login));
+		}
+	}
+}
