@@ -38,6 +38,12 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 			return new SearchLevels<string>(beginTreeLevel, levels.Select(level => new SearchLevel<string>(level.Name, level.Type)).ToArray());
 		}
 
+		/// <summary>An object of the dbo schema: its levels from the schema (tree level 4) on.</summary>
+		public static SearchLevels<string> Dbo(params (string Name, int Type)[] levels)
+		{
+			return Levels(4, new[] { ("dbo", ObjType.Infos.Schema.Index) }.Concat(levels).ToArray());
+		}
+
 		public static DDLPropActionEdit Edit(ActionInfo info, SearchLevels<string> obj, ActionOwner owner = null)
 		{
 			return (DDLPropActionEdit)(owner ?? new ActionContainer()).CreateActionEdit(info, obj);
@@ -49,11 +55,15 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 			return context == null ? new ActionVirtualConverter(target).Convert(edit) : new ActionVirtualConverter(target, context).Convert(edit);
 		}
 
+		public static string Script(IActionEdit action)
+		{
+			return ScriptGeneratorFactory.Create(Sql2000, new ScripterOptions { AutoDelimiters = false }, null).GenerateScript(action);
+		}
+
 		/// <summary>The scripts of the sub-actions the action saved, then of its suspended ones.</summary>
 		public static IList<string> Scripts(ActionOwner action)
 		{
-			var scripter = ScriptGeneratorFactory.Create(Sql2000, new ScripterOptions { AutoDelimiters = false }, null);
-			return action.SubActions.Concat(action.SuspendedActions).Select(scripter.GenerateScript).ToList();
+			return action.SubActions.Concat(action.SuspendedActions).Select(Script).ToList();
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using Quest.Schema.Common.Interfaces.Actions;
+using Quest.Schema.Common.Interfaces.Base;
+using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour;
 using Quest.Schema.MSSQL.Interfaces;
 using Xunit;
 using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
@@ -16,6 +18,8 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 
 			Assert.Equal(SavingActionStatuses.Ignore, new ActionVirtualConverter(Sql2000).Convert(login));
 			Assert.Equal(new[] { "EXEC sp_addlogin @loginame = N'app_user', @passwd = N'pa''ss'" }, Scripts(login));
+			ISet<ModelAction, ActionBehaviourStrategy> behaviours;
+			Assert.True(ActionBehaviour.Selectors.GetSelector(Sql2000).TryGetSet(ScriptActions.Infos.Exec, out behaviours));
 		}
 	}
 }
