@@ -1,15 +1,7 @@
-using System.Collections.Generic;
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Base;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour;
 using Quest.Schema.MSSQL.ActionConverter.Procedures;
-using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Utils.Languages;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
-using P = Quest.Schema.MSSQL.Interfaces.ObjProperty.Infos;
-using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
-using TwoPartTarget = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

@@ -1,11 +1,6 @@
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Tree.Search;
 using Quest.Schema.MSSQL.Actions.ActionEdits;
-using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Enums;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
-using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

@@ -1,11 +1,4 @@
-using System;
-using Quest.Schema.Common.Interfaces.Actions;
-using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Utils.Languages;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
-using P = Quest.Schema.MSSQL.Interfaces.ObjProperty.Infos;
-using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

@@ -1,13 +1,8 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using Quest.Schema.Common.Interfaces;
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Scripter;
 using Quest.Schema.Common.Interfaces.Tree.Search;
 using Quest.Schema.Common.Scripter;
 using Quest.Schema.MSSQL.Actions;
-using Quest.Schema.MSSQL.Interfaces;
 using Quest.Shared;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
@@ -15,19 +10,19 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 	/// <summary>The host's part: targets, the start-up, action edits, and the scripts of what an action saved.</summary>
 	internal static class Host
 	{
-		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2000 = Target(8, ServerEngineEditions.Standard);
-		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2005 = Target(9, ServerEngineEditions.Standard);
-		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Sql2012 = Target(11, ServerEngineEditions.Enterprise);
-		public static readonly TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Azure2012 = Target(11, ServerEngineEditions.SQLAzure);
+		public static readonly TwoPartTarget Sql2000 = Target(8, ServerEngineEditions.Standard);
+		public static readonly TwoPartTarget Sql2005 = Target(9, ServerEngineEditions.Standard);
+		public static readonly TwoPartTarget Sql2012 = Target(11, ServerEngineEditions.Enterprise);
+		public static readonly TwoPartTarget Azure2012 = Target(11, ServerEngineEditions.SQLAzure);
 
-		public static TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> Target(int major, ServerEngineEditions edition)
+		public static TwoPartTarget Target(int major, ServerEngineEditions edition)
 		{
 			var version = new Version(major, 0);
-			return new TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>>(new IntervalDivisor<Version>(version, version), new ArrayDivisor<ServerEngineEditions>(edition));
+			return new TwoPartTarget(new IntervalDivisor<Version>(version, version), new ArrayDivisor<ServerEngineEditions>(edition));
 		}
 
 		/// <summary>Starts the converter the way the host does.</summary>
-		public static void Start(TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> target)
+		public static void Start(TwoPartTarget target)
 		{
 			DependencyInjectionInitializer.Initialize();
 			GlobalServices.Get<PreInitializationService>(ProviderPlatforms.MSSQL).Run(target);
@@ -49,7 +44,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 			return (DDLPropActionEdit)(owner ?? new ActionContainer()).CreateActionEdit(info, obj);
 		}
 
-		public static SavingActionStatuses Convert(IActionEdit edit, TwoPartDivisor<IntervalDivisor<Version>, ArrayDivisor<ServerEngineEditions>> target, ConvertingContext context = null)
+		public static SavingActionStatuses Convert(IActionEdit edit, TwoPartTarget target, ConvertingContext context = null)
 		{
 			Start(target);
 			return context == null ? new ActionVirtualConverter(target).Convert(edit) : new ActionVirtualConverter(target, context).Convert(edit);

@@ -1,13 +1,5 @@
-using System;
-using System.Collections.Generic;
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.ObjectProperties;
 using Quest.Schema.MSSQL.Actions.ActionEdits;
-using Quest.Schema.MSSQL.Interfaces;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
-using P = Quest.Schema.MSSQL.Interfaces.ObjProperty.Infos;
-using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

@@ -1,16 +1,7 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.MSSQL.Actions.ActionEdits;
-using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.MSSQL.Interfaces.Actions.SetSessionOption.Options;
 using Quest.Schema.MSSQL.Interfaces.SQLOptions;
 using Quest.Shared.Decorators.Values;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
-using P = Quest.Schema.MSSQL.Interfaces.ObjProperty.Infos;
-using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

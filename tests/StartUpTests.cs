@@ -1,9 +1,5 @@
-using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Base;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour;
-using Quest.Schema.MSSQL.Interfaces;
-using Xunit;
-using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
 
 namespace Quest.Schema.MSSQL.ActionConverter.Tests
 {

@@ -1,0 +1,10 @@
+global using Xunit;
+global using static Quest.Schema.MSSQL.ActionConverter.Tests.Host;
+global using P = Quest.Schema.MSSQL.Interfaces.ObjProperty.Infos;
+global using T = Quest.Schema.MSSQL.Interfaces.ObjType.Infos;
+global using TwoPartTarget = Quest.Schema.Common.Interfaces.TwoPartDivisor<Quest.Schema.Common.Interfaces.IntervalDivisor<System.Version>, Quest.Schema.Common.Interfaces.ArrayDivisor<Quest.Schema.MSSQL.Interfaces.ServerEngineEditions>>;
+global using Quest.Schema.Common.Interfaces.Actions;
+global using Quest.Schema.MSSQL.Interfaces;
+global using System;
+global using System.Collections.Generic;
+global using System.Linq;
