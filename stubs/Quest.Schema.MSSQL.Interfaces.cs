@@ -19,12 +19,11 @@ using Quest.Shared.Dictionary;
 
 namespace Quest.Schema.MSSQL.Interfaces
 {
+	/// <summary>Engine editions, by the numbers SERVERPROPERTY('EngineEdition') gives them.</summary>
 	public enum ServerEngineEditions
 	{
-		Personal = 1,
 		Standard = 2,
 		Enterprise = 3,
-		Express = 4,
 		SQLAzure = 5
 	}
 
@@ -449,7 +448,6 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Languages
 {
 	public enum LanguageLCID
 	{
-		Neutral = 0,
 		English = 1033
 	}
 }
