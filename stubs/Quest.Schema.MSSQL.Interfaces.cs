@@ -464,11 +464,9 @@ namespace Quest.Schema.MSSQL.Interfaces.Utils.Classes
 			m_classTypeIndex = classTypeIndex;
 		}
 
-		/// <summary>The type index the object takes as a securable of this class.</summary>
+		/// <summary>The type index an object of this class takes as a securable: the class's main type.</summary>
 		public int ResolveTypeIndex(int typeIndex)
 		{
-			if ((typeIndex & SearchLevels.StrongTypeMask) != m_classTypeIndex)
-				throw new ArgumentException("The type is not of this class", "typeIndex");
 			return m_classTypeIndex;
 		}
 	}
