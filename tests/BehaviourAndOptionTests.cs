@@ -99,6 +99,17 @@ namespace Quest.Schema.MSSQL.ActionConverter.Tests
 		}
 
 		[Fact]
+		public void AValueWithoutItsNameKeepsThePlaceOfTheDefaultsBeforeIt()
+		{
+			var login = Edit(ScriptActions.Infos.Create, Levels(3, ("app_user", T.ServerPrincipal.Index | 515)));
+			login.Properties.SetProperty(P.DefaultDatabase, "master");
+
+			Convert(login, Sql2000, new ConvertingContext(new SPGenerationContext { PrintParameterNames = false }));
+
+			Assert.Equal(new[] { "EXEC sp_addlogin N'app_user', NULL, N'master'" }, Scripts(login));
+		}
+
+		[Fact]
 		public void ABoolIsPrintedTheFirstWayOfThePriorityTheParameterAllows()
 		{
 			var index = Edit(ScriptActions.Infos.Alter, Dbo(("orders", T.Table.Index), ("ix_qty", T.Index.Index)));

@@ -146,10 +146,13 @@ namespace Quest.Schema.MSSQL.ActionConverter.Procedures
          bool _isOrdered = parameters.Context.ParameterNameOrdered;
          bool _needAddName = parameters.Context.ParameterNameOrdered || parameters.Context.PrintParameterNames || parameters.Context.HideParameterDefaultValues;
          bool _fillEmpty = parameters.Context.FillEmptyParameterByDefault;
-         foreach (var _item in parameters.GetOrdered())
+         var _ordered = new List<ParameterListItem>(parameters.GetOrdered());
+         // Values without names stand by position: a default before a given value keeps its place.
+         int _lastGiven = _needAddName ? -1 : _ordered.FindLastIndex(_i => !_i.IsDefault);
+         foreach (var _item in _ordered)
          {
             if (!_item.HasValue) throw new ApplicationException(string.Format("Exec action generation failed. Parameter item {0} has no value and no default", _item.Parameter.Info.Name));
-            if (_isOrdered || !_item.IsDefault)
+            if (_isOrdered || !_item.IsDefault || _ordered.IndexOf(_item) < _lastGiven)
             {
                string _valueString;
                if (_item.IsDefault)
