@@ -19,7 +19,7 @@ namespace Quest.Schema.MSSQL.ActionConverter
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       private bool m_printParameterNames = true;
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      private IList<Procedures.BoolValueTypes> m_boolValuetypePriority = NullList<Procedures.BoolValueTypes>.Instance;
+      private IList<Procedures.BoolValueTypes> m_boolValueTypePriority = NullList<Procedures.BoolValueTypes>.Instance;
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
       private bool m_parameterNameOrdered = false;
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -65,9 +65,9 @@ namespace Quest.Schema.MSSQL.ActionConverter
       public IList<Procedures.BoolValueTypes> BoolValuePrintTypePriority
       {
          [System.Diagnostics.DebuggerStepThrough]
-         get { return m_boolValuetypePriority; }
+         get { return m_boolValueTypePriority; }
          [System.Diagnostics.DebuggerStepThrough]
-         set { m_boolValuetypePriority = value ?? NullList<Procedures.BoolValueTypes>.Instance; }
+         set { m_boolValueTypePriority = value ?? NullList<Procedures.BoolValueTypes>.Instance; }
       }
 
       public bool ParameterNameOrdered

@@ -88,22 +88,22 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
 				var proc = context.GenerateProcedureParameterList(Proc.Infos.sp_tableoption);
 				proc.AddParameter(Params.sp_tableoption.TableNamePattern, SQLServerHelper.BrackedName.GetMultiName(levels.Indexes));
 				proc.AddParameter(Params.sp_tableoption.OptionName, options);
-				short OptionValue;
+				short optionValue;
 				switch (options)
 				{
 					case TableOptions.TableLockOnBulkLoad:
 					case TableOptions.InsertRowLock:
 					case TableOptions.LargeValueTypesOutOfRow:
 					case TableOptions.VardecimalStorageFormat:
-						OptionValue = (bool)(object)value.Value ? (short)1 : (short)0;
+						optionValue = (bool)(object)value.Value ? (short)1 : (short)0;
 						break;
 					case TableOptions.TextInRow:
-						OptionValue = Convert.ToInt16(value.Value);
+						optionValue = Convert.ToInt16(value.Value);
 						break;
 					default:
 						throw new ApplicationException("Wrong logical branch");
 				}
-				proc.AddParameter(Params.sp_tableoption.OptionValue, OptionValue);
+				proc.AddParameter(Params.sp_tableoption.OptionValue, optionValue);
 				StoredProcedure.GenerateAndSave(owner, proc);
 				return SavingActionPropertyStatuses.SkipCommon;
 			};
@@ -384,13 +384,13 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
 
 			public static SavingActionPropertyStatuses Rule(IPropertyValue<SearchLevels> value, ActionOwner owner, ConvertContext context)
 			{
-				var @default = (SearchLevels<string>)value.Value;
+				var rule = (SearchLevels<string>)value.Value;
 				var action = (DDLPropActionEdit)owner;
 				var parent = ((DDLPropActionEdit) action.Parent);
 				var levels = parent.GetStrongSearchLevels();
 				levels.Add(action.Obj.LastLevel.Index, 8912896);
 				var proc = context.GenerateProcedureParameterList(Proc.Infos.sp_bindrule);
-				proc.AddParameter(Params.sp_bindrule.rulename, SQLServerHelper.BrackedName.GetMultiName(@default.Indexes));
+				proc.AddParameter(Params.sp_bindrule.rulename, SQLServerHelper.BrackedName.GetMultiName(rule.Indexes));
 				proc.AddParameter(Params.sp_bindrule.objname, SQLServerHelper.BrackedName.GetMultiName(levels.Indexes));
 				StoredProcedure.GenerateAndSave(owner, proc);
 				return SavingActionPropertyStatuses.SkipCommon;

@@ -540,10 +540,10 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                 var searchLevels = actionedit.GetStrongSearchLevels();
                 var parameters = context.GenerateProcedureParameterList(Proc.Infos.sp_fulltext_catalog);
                 parameters.AddParameter(Params.sp_fulltext_catalog.ftcat, searchLevels.LastLevel.Index);
-                IPropertyValue<string> isPathPropertyValue;
-                if (actionedit.Properties.TryGetNotNullProperty<string>(ObjProperty.Infos.Path, out isPathPropertyValue))
+                IPropertyValue<string> pathPropertyValue;
+                if (actionedit.Properties.TryGetNotNullProperty<string>(ObjProperty.Infos.Path, out pathPropertyValue))
                 {
-                    parameters.AddParameter(Params.sp_fulltext_catalog.path, isPathPropertyValue.Value);
+                    parameters.AddParameter(Params.sp_fulltext_catalog.path, pathPropertyValue.Value);
                 }
                 parameters.AddParameter(Params.sp_fulltext_catalog.action, FulltextCatalogActions.Create);
                 StoredProcedure.GenerateAndSave(actionedit, parameters);
@@ -797,14 +797,14 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                 if (actionedit.Properties.Count != 0)
                 {
                     var props = actionedit.Properties.GetAllProperties();
-                    foreach (var index in props)
+                    foreach (var property in props)
                     {
                         var newAction = actionedit.CreateAction(ScriptActions.Infos.Alter) as DDLPropActionEdit;
                         newAction.SetObject(((DDLPropActionEdit)actionedit.Parent).Obj);
                         var newPropAction = newAction.CreateAction(ScriptActions.Infos.Alter) as DDLPropActionEdit;
                         newPropAction.SetObject(actionedit.Obj.ToStrongTyped());
-                        newPropAction.Properties.SetProperty(index.Info, index.Value);
-                        actionedit.Properties.RemoveProperty(index.Info);
+                        newPropAction.Properties.SetProperty(property.Info, property.Value);
+                        actionedit.Properties.RemoveProperty(property.Info);
                         newAction.SaveAction(newPropAction);
 
                         actionedit.SaveAction(newAction);
@@ -818,13 +818,13 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                 var propsEnumerator = props.GetEnumerator();
                 while (actionedit.Properties.Count > 1 && propsEnumerator.MoveNext())
                 {
-                    var index = propsEnumerator.Current;
+                    var property = propsEnumerator.Current;
                     var newAction = actionedit.CreateAction(ScriptActions.Infos.Alter) as DDLPropActionEdit;
                     newAction.SetObject(((DDLPropActionEdit)actionedit.Parent).Obj);
                     var newPropAction = newAction.CreateAction(ScriptActions.Infos.Alter) as DDLPropActionEdit;
                     newPropAction.SetObject(actionedit.Obj.ToStrongTyped());
-                    newPropAction.Properties.SetProperty(index.Info, index.Value);
-                    actionedit.Properties.RemoveProperty(index.Info);
+                    newPropAction.Properties.SetProperty(property.Info, property.Value);
+                    actionedit.Properties.RemoveProperty(property.Info);
                     newAction.SaveAction(newPropAction);
 
                     actionedit.SaveAction(newAction);

@@ -27,15 +27,15 @@ namespace Quest.Schema.MSSQL.ActionConverter.Declarations
            #region Types
             public static void FillTypes<TDvsr>(Interfaces.Divisors.IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, Common.Interfaces.Types.TypeInfo, SavingActionPreHandlingTypedStrategy<Interfaces.PropertyHolderContext, ConvertContext>> generator) where TDvsr : Common.Interfaces.Divisor
             {
-                var dropSetter = generator.GetSetter(ObjType.Infos.ApplicationRole);
-                dropSetter.SetValue(conditions.ExceptAzure.Only8, ApplicationRole.Drop8);
+                var dropApplicationRoleSetter = generator.GetSetter(ObjType.Infos.ApplicationRole);
+                dropApplicationRoleSetter.SetValue(conditions.ExceptAzure.Only8, ApplicationRole.Drop8);
 
                 var dropPrincipalAliasSetter = generator.GetSetter(ObjType.Infos.DatabasePrincipalAlias);
                 dropPrincipalAliasSetter.SetValue(conditions.All.Only8To9, DatabasePrincipalAlias.Drop);
 
-                var dropXmlSchemaCollectionSetter = generator.GetSetter(ObjType.Infos.ExtendedProperty);
-                dropXmlSchemaCollectionSetter.SetValue(conditions.ExceptAzure.Only8, ExtendedProperty.Drop8);
-                dropXmlSchemaCollectionSetter.SetValue(conditions.All.More9, ExtendedProperty.DropMore9);
+                var dropExtendedPropertySetter = generator.GetSetter(ObjType.Infos.ExtendedProperty);
+                dropExtendedPropertySetter.SetValue(conditions.ExceptAzure.Only8, ExtendedProperty.Drop8);
+                dropExtendedPropertySetter.SetValue(conditions.All.More9, ExtendedProperty.DropMore9);
 
                 var dropFullTextCatalogSetter = generator.GetSetter(ObjType.Infos.FullTextCatalog);
                 dropFullTextCatalogSetter.SetValue(conditions.ExceptAzure.Only8, FullTextCatalog.Drop8);

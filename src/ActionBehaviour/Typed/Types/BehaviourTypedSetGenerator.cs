@@ -55,17 +55,17 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types
 
       public ActionBehaviourStrategy GetObject(I.Actions.ModelAction index)
       {
-         var _dsql = (Quest.Schema.Common.Interfaces.Actions.Contents.DDLActionContent)index.Content;         
-         var _type = (Concrete.ItemType)m_set.GetItemType(_dsql.Obj.LastLevelTypeIndex);
+         var _content = (Quest.Schema.Common.Interfaces.Actions.Contents.DDLActionContent)index.Content;         
+         var _type = (Concrete.ItemType)m_set.GetItemType(_content.Obj.LastLevelTypeIndex);
          if (ReferenceEquals(_type, null)) return null;
          return new ActionBehaviourStrategy(_type.BehaviourStrategy);
       }
 
       public bool TryGetObject(I.Actions.ModelAction index, out ActionBehaviourStrategy value)
       {
-         var _dsql = (Quest.Schema.Common.Interfaces.Actions.Contents.DDLActionContent)index.Content;
+         var _content = (Quest.Schema.Common.Interfaces.Actions.Contents.DDLActionContent)index.Content;
          Concrete.ItemType _type;
-         if (m_set.TryGetItemType(_dsql.Obj.LastLevelTypeIndex, out _type))
+         if (m_set.TryGetItemType(_content.Obj.LastLevelTypeIndex, out _type))
          {
             value = new ActionBehaviourStrategy(_type.BehaviourStrategy);
             return true;

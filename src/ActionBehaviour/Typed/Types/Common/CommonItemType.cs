@@ -10,27 +10,27 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types.Common
    sealed class CommonItemType<TDvsr> : Q.CommonItemType<TDvsr, Concrete.ItemType, I.Types.IMainType, B.NullContext>,
                                         B.ISetter<TDvsr, ActionBehaviourStrategy> 
    {
-      private readonly CommonContentCollection<TDvsr, ActionBehaviourStrategy> m_starategies;
+      private readonly CommonContentCollection<TDvsr, ActionBehaviourStrategy> m_strategies;
 
       public CommonItemType()
       {
-         m_starategies = new CommonContentCollection<TDvsr, ActionBehaviourStrategy>(this, true);
+         m_strategies = new CommonContentCollection<TDvsr, ActionBehaviourStrategy>(this, true);
       }
 
       void B.ISetter<TDvsr, ActionBehaviourStrategy>.SetValue(ActionBehaviourStrategy value)
       {
-         m_starategies.Add(value);
+         m_strategies.Add(value);
       }
 
       void B.ISetter<TDvsr, ActionBehaviourStrategy>.SetValue(Condition<TDvsr> condition, ActionBehaviourStrategy value)
       {
-         m_starategies.Add(condition, value);
+         m_strategies.Add(condition, value);
       }
 
       protected override void CustomInitialize(Concrete.ItemType concreteObj, ItemTypeContext<I.Types.IMainType, B.NullContext> context, TDvsr[] divisors)
       {
          base.CustomInitialize(concreteObj, context, divisors);
-         concreteObj.SetActionBehaviourStrategy(m_starategies.GetFirstConcreteForDivisor(divisors));
+         concreteObj.SetActionBehaviourStrategy(m_strategies.GetFirstConcreteForDivisor(divisors));
       }
    }
 }

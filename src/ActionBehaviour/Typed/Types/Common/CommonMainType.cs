@@ -16,15 +16,15 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Typed.Types.Common
     {
         public void SetValue(ActionBehaviourStrategy value, params int[] itemTypeMasks)
         {
-            foreach (ISetter<TDvsr, ActionBehaviourStrategy> m_type in this.GetItemTypesByMask(this.Condition, itemTypeMasks))
-                m_type.SetValue(value);
+            foreach (ISetter<TDvsr, ActionBehaviourStrategy> type in this.GetItemTypesByMask(this.Condition, itemTypeMasks))
+                type.SetValue(value);
         }
 
         void ISetterWithItemTypes<TDvsr, ActionBehaviourStrategy>.SetValue(Condition<TDvsr> condition, ActionBehaviourStrategy value,
             params int[] itemTypeExtensionMasks)
         {
-            foreach (ISetter<TDvsr, ActionBehaviourStrategy> m_type in this.GetItemTypesByMask(condition, itemTypeExtensionMasks))
-                m_type.SetValue(condition, value);
+            foreach (ISetter<TDvsr, ActionBehaviourStrategy> type in this.GetItemTypesByMask(condition, itemTypeExtensionMasks))
+                type.SetValue(condition, value);
         }
     }
 }
