@@ -1,8 +1,6 @@
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Base;
-using Quest.Schema.Common.Interfaces;
-using Quest.Schema.Common.Interfaces.Base;
 using Quest.Schema.MSSQL.Interfaces;
 using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Actions.Declarations.ActionConverter;
@@ -30,10 +28,9 @@ namespace Quest.Schema.MSSQL.ActionConverter
 
         public SavingActionStatuses Convert(IActionEdit edit)
         {
-            //2.разворачиваем данные для обработки
             SavingActionStatuses ret = SavingActionStatuses.None;
             ISet<int, SavingActionPreHandlingStrategy<ConvertContext>> set;
-            SavingActionPreHandlingStrategy<ConvertContext> strategy;;
+            SavingActionPreHandlingStrategy<ConvertContext> strategy;
 
             if ((m_context.Selector.TryGetSet(edit.Info, out set)) &&
                 (set.TryGetObject(edit.TypeIndex, out strategy)))

@@ -252,8 +252,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                 var levelCount = searchLevels.Count;
                 if (levelCount > 1)
                 {
-                    var i = 0;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[0].TypeIndex & 2147467264)
                     {
                         case 34078720:
                             parameters.AddParameter(level0Type, EPLevel0Types.USER);
@@ -276,12 +275,11 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level0Name, searchLevels[i].Index);
+                    parameters.AddParameter(level0Name, searchLevels[0].Index);
                 }
                 if (levelCount > 2)
                 {
-                    var i = 1;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[1].TypeIndex & 2147467264)
                     {
                         case 6291456:
                             parameters.AddParameter(level1Type, EPLevel1Types.TABLE);
@@ -310,12 +308,11 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level1Name, searchLevels[i].Index);
+                    parameters.AddParameter(level1Name, searchLevels[1].Index);
                 }
                 if (levelCount > 3)
                 {
-                    var i = 2;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[2].TypeIndex & 2147467264)
                     {
                         case 8912896:
                             parameters.AddParameter(level2Type, EPLevel2Types.COLUMN);
@@ -343,7 +340,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level2Name, searchLevels[i].Index);
+                    parameters.AddParameter(level2Name, searchLevels[2].Index);
                 }
                 StoredProcedure.GenerateAndSave(actionedit, parameters);
                 return SavingActionStatuses.Ignore;
@@ -365,8 +362,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                 var levelCount = searchLevels.Count;
                 if (levelCount > 1)
                 {
-                    var i = 0;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[0].TypeIndex & 2147467264)
                     {
                         case 34078720:
                             parameters.AddParameter(level0Type, EPLevel0Types.SCHEMA);
@@ -431,12 +427,11 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level0Name, searchLevels[i].Index);
+                    parameters.AddParameter(level0Name, searchLevels[0].Index);
                 }
                 if (levelCount > 2)
                 {
-                    var i = 1;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[1].TypeIndex & 2147467264)
                     {
                         case 67633152:
                             parameters.AddParameter(level1Type, EPLevel1Types.AGGREGATE);
@@ -474,12 +469,11 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level1Name, searchLevels[i].Index);
+                    parameters.AddParameter(level1Name, searchLevels[1].Index);
                 }
                 if (levelCount > 3)
                 {
-                    var i = 2;
-                    switch (searchLevels[i].TypeIndex & 2147467264)
+                    switch (searchLevels[2].TypeIndex & 2147467264)
                     {
                         case 8912896:
                             parameters.AddParameter(level2Type, EPLevel2Types.COLUMN);
@@ -506,7 +500,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                         default:
                             throw new ApplicationException("Wrong logical branch");
                     }
-                    parameters.AddParameter(level2Name, searchLevels[i].Index);
+                    parameters.AddParameter(level2Name, searchLevels[2].Index);
                 }
                 StoredProcedure.GenerateAndSave(actionedit, parameters);
                 return SavingActionStatuses.Ignore;
@@ -980,7 +974,7 @@ namespace Quest.Schema.MSSQL.ActionConverter.Converter
                                 }
 
                                 var newPropAction = newAction.CreateAction(ScriptActions.Infos.Alter) as DDLPropActionEdit;
-                                newPropAction.SetObject(new SearchLevels<string>((byte)6, new SearchLevel<string>[] { new SearchLevel<string>(actionedit.Obj.LastLevel.Index, 536936448) }));
+                                newPropAction.SetObject(new SearchLevels<string>(6, new SearchLevel<string>[] { new SearchLevel<string>(actionedit.Obj.LastLevel.Index, 536936448) }));
                                 if (isDisabled != null)
                                     newAction.Properties.SetProperty(ObjProperty.Infos.IsDisabled, isDisabled);
                                 if (isNotTrusted != null)

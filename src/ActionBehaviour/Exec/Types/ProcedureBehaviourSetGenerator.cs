@@ -2,7 +2,6 @@ using Quest.Schema.Common.Base;
 using Quest.Schema.Common.Interfaces;
 using Quest.Schema.Common.Interfaces.Actions;
 using Quest.Schema.Common.Interfaces.Base;
-using Quest.Schema.Common.Interfaces;
 using Quest.Schema.MSSQL.ActionConverter;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Exec.Types;
 using Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.Exec;
