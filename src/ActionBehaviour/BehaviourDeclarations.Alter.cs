@@ -28,22 +28,22 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour
 
             public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.DDLTrigger.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.DMLTrigger.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.Function.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.Procedure.FillItemTypes(conditions, generator);
+                DDLTrigger.FillItemTypes(conditions, generator);
+                DMLTrigger.FillItemTypes(conditions, generator);
+                Function.FillItemTypes(conditions, generator);
+                Procedure.FillItemTypes(conditions, generator);
 
             }
 
             public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.DDLTrigger.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.DMLTrigger.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.Function.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.Procedure.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.Role.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.User.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Alter.View.FillStrategies(conditions, generator);
+                DDLTrigger.FillStrategies(conditions, generator);
+                DMLTrigger.FillStrategies(conditions, generator);
+                Function.FillStrategies(conditions, generator);
+                Procedure.FillStrategies(conditions, generator);
+                Role.FillStrategies(conditions, generator);
+                User.FillStrategies(conditions, generator);
+                View.FillStrategies(conditions, generator);
 
             }
 

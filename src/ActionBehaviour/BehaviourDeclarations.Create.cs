@@ -30,27 +30,27 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour
 
             public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipal.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipalAlias.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Function.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Procedure.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.ServerPrincipal.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DDLTrigger.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DMLTrigger.FillItemTypes(conditions, generator);
+                DatabasePrincipal.FillItemTypes(conditions, generator);
+                DatabasePrincipalAlias.FillItemTypes(conditions, generator);
+                Function.FillItemTypes(conditions, generator);
+                Procedure.FillItemTypes(conditions, generator);
+                ServerPrincipal.FillItemTypes(conditions, generator);
+                DDLTrigger.FillItemTypes(conditions, generator);
+                DMLTrigger.FillItemTypes(conditions, generator);
 
             }
 
             public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipal.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DatabasePrincipalAlias.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Function.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.Procedure.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.RoleMember.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.ServerPrincipal.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.View.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DDLTrigger.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Create.DMLTrigger.FillStrategies(conditions, generator);
+                DatabasePrincipal.FillStrategies(conditions, generator);
+                DatabasePrincipalAlias.FillStrategies(conditions, generator);
+                Function.FillStrategies(conditions, generator);
+                Procedure.FillStrategies(conditions, generator);
+                RoleMember.FillStrategies(conditions, generator);
+                ServerPrincipal.FillStrategies(conditions, generator);
+                View.FillStrategies(conditions, generator);
+                DDLTrigger.FillStrategies(conditions, generator);
+                DMLTrigger.FillStrategies(conditions, generator);
 
             }
 

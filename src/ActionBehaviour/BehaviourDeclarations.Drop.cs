@@ -28,20 +28,20 @@ namespace Quest.Schema.MSSQL.ActionConverter.ActionBehaviour
 
             public static void FillItemTypes<TDvsr>(IDivisorConditions<TDvsr> conditions, ITypeSetGeneratorItemTypeSetter<TDvsr> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.DatabasePrincipalAlias.FillItemTypes(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.ServerPrincipal.FillItemTypes(conditions, generator);
+                DatabasePrincipalAlias.FillItemTypes(conditions, generator);
+                ServerPrincipal.FillItemTypes(conditions, generator);
 
             }
 
             public static void FillStrategies<TDvsr>(IDivisorConditions<TDvsr> conditions, ISetGeneratorWithItemTypesFiller<TDvsr, TypeInfo, ActionBehaviourStrategy> generator)
             {
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.ApplicationRole.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.DatabasePrincipalAlias.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.Login.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.Role.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.RoleMember.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.ServerPrincipal.FillStrategies(conditions, generator);
-                global::Quest.Schema.MSSQL.ActionConverter.ActionBehaviour.BehaviourDeclarations.Drop.User.FillStrategies(conditions, generator);
+                ApplicationRole.FillStrategies(conditions, generator);
+                DatabasePrincipalAlias.FillStrategies(conditions, generator);
+                Login.FillStrategies(conditions, generator);
+                Role.FillStrategies(conditions, generator);
+                RoleMember.FillStrategies(conditions, generator);
+                ServerPrincipal.FillStrategies(conditions, generator);
+                User.FillStrategies(conditions, generator);
 
             }
 

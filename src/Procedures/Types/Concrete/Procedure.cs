@@ -62,9 +62,9 @@ namespace Quest.Schema.MSSQL.ActionConverter.Procedures.Types.Concrete
          m_parameters = GenerateParameters();
       }
 
-      public ParameterList GenerateList(global::Quest.Schema.MSSQL.ActionConverter.SPGenerationContext context)
+      public ParameterList GenerateList(SPGenerationContext context)
       {
-         return new global::Quest.Schema.MSSQL.ActionConverter.Procedures.ParameterList(this, context);
+         return new ParameterList(this, context);
       }
 
       private IList<ISPParameter> GenerateNameOrdered()
